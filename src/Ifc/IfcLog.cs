@@ -1,0 +1,20 @@
+using System;
+using System.IO;
+using System.Linq;
+
+namespace Ifc
+{
+    public static class IfcLog
+    {
+        public static void WriteLog(string file, string text)
+        {
+            File.AppendAllText(file, DateTime.Now + " " + text + Environment.NewLine);
+        }
+
+        public static void CheckLogFile(string fileName)
+        {
+            string[] lines = File.ReadAllLines(IfcSettings.localPath + fileName);
+            File.WriteAllLines(IfcSettings.localPath + fileName, lines.Skip(lines.Length - 1000));
+        }
+    }
+}
