@@ -13,8 +13,9 @@ namespace Ifc
 
         public static void CheckLogFile(string fileName)
         {
-            string[] lines = File.ReadAllLines(IfcSettings.localPath + fileName);
-            File.WriteAllLines(IfcSettings.localPath + fileName, lines.Skip(lines.Length - 1000));
+            string file = IfcSettings.localPath + fileName;
+            string[] lines = File.ReadAllLines(file);
+            File.WriteAllLines(file, lines.Skip(lines.Length - 1000));
         }
     }
 }
