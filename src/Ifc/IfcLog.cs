@@ -15,7 +15,10 @@ namespace Ifc
         {
             string file = IfcSettings.localPath + fileName;
             string[] lines = File.ReadAllLines(file);
-            File.WriteAllLines(file, lines.Skip(lines.Length - 1000));
+            if (lines.Length > 1000)
+            {
+                File.WriteAllLines(file, lines.Skip(lines.Length - 1000));
+            }
         }
     }
 }
